@@ -1017,7 +1017,7 @@ namespace CarbonFootprint.Client.Extensions
                 DestinationSeaportCode = destinationSeaport,
                 IsRefrigerated = isRefrigerated,
                 ShipTypeAndSize = seaShipTypeAndSite,
-                TransportMode = TransportationMode.SeaShip,
+                TransportMode = TransportationMode.CargoShip,
                 Weight = weight
             };
             var response = apiInstance.TransportFreightSeashipEmissionPostAsyncWithHttpInfo(request);
@@ -1087,7 +1087,7 @@ namespace CarbonFootprint.Client.Extensions
                     },
                     Distance = double.NaN,
                     CO2Eq = double.NaN,
-                    TransportMode = TransportationMode.SeaShip
+                    TransportMode = TransportationMode.CargoShip
                 };
             }
             else
@@ -1173,7 +1173,7 @@ namespace CarbonFootprint.Client.Extensions
 
         /// <summary>
         /// RadiativeForcing is always requested. The placeholder on failure mirrors the sea
-        /// version, using RouteLocationType.Airport and TransportationMode.Air.
+        /// version, using RouteLocationType.Airport and TransportationMode.Flight.
         /// </summary>
         public CalculationResult GetFlightTransportEmission(int lineNumber, string line, string id, string label, string originAirport, string destinationAirport, double weight, out string errorStr)
         {
@@ -1251,7 +1251,7 @@ namespace CarbonFootprint.Client.Extensions
                     },
                     Distance = double.NaN,
                     CO2Eq = double.NaN,
-                    TransportMode = TransportationMode.Air
+                    TransportMode = TransportationMode.Flight
                 };
             }
             else

@@ -318,13 +318,13 @@ public class TransportCalculationHelper
             errorStr = "DestinationCountry and DestinationCity can not be empty";
             return null;
         }
-        var origin = helper.GetLocation(countryCode: originCountry, 
-                                         cityOrState: originCity, 
+        var origin = helper.GetLocation(country: originCountry, 
+                                         city: originCity, 
                                          postalCode: originPostalCode, 
                                          latitude: originLatitude, 
                                          longitude: originLongitude);
-        var destination = helper.GetLocation(countryCode: destinationCountry, 
-                                              cityOrState: destinationCity, 
+        var destination = helper.GetLocation(country: destinationCountry, 
+                                              city: destinationCity, 
                                               postalCode: destinationPostalCode, 
                                               latitude: destinationLatitude, 
                                               longitude: destinationLongitude);
@@ -361,12 +361,12 @@ public class TransportCalculationHelper
         if (transportationType == TransportType.Street)
         {
             if (!helper.GetStreetDistance(
-                    transportId:id,
+                    id:id,
                     label:label,
                     origin:origin, 
                     destination:destination,
-                    calculation: out var result, 
-                    errStr: out errStr) || result == null)
+                    calculationResult: out var result, 
+                    calculationErrors: out errStr) || result == null)
             {
                 errorStr = string.IsNullOrWhiteSpace(errStr)? "Unable to get street distance!" : errStr.ToString();
                 return null;
@@ -375,7 +375,7 @@ public class TransportCalculationHelper
         }
         else if (transportationType == TransportType.Rail)
         {
-            if (!helper.GetRailDistance(id: id, label: label, origin: origin, destination: destination, calculation: out var result, errStr: out errStr) || result == null)
+            if (!helper.GetRailDistance(id: id, label: label, origin: origin, destination: destination, calculationResult: out var result, calculationErrors: out errStr) || result == null)
             {
                 errorStr = string.IsNullOrWhiteSpace(errStr)? "Unable to get rail distance!" : errStr.ToString();
                 return null;
@@ -386,7 +386,7 @@ public class TransportCalculationHelper
         {
             if (!helper.GetSeaDistance(
                     id: id, label: label, origin: origin, destination: destination, 
-                    originCode: originCode, destinationCode: destinationCode, includeTransfer, 
+                    originPort: originCode, destinationPort: destinationCode, includeTransfer, 
                     out calculations, out errStr) || calculations == null)
             {
                 errorStr = string.IsNullOrWhiteSpace(errStr)? "Unable to get sea distance!" : errStr.ToString();
@@ -397,7 +397,7 @@ public class TransportCalculationHelper
         {
             if(!helper.GetFlightDistance(
                    id: id, label: label, origin: origin, destination: destination, 
-                   originCode: originCode, destinationCode: destinationCode, includeTransfer, 
+                   originPort: originCode, destinationPort: destinationCode, includeTransfer, 
                    out calculations, out errStr) || calculations == null) 
             {
                 errorStr = string.IsNullOrWhiteSpace(errStr)? "Unable to get flight distance!" : errStr.ToString();
@@ -580,7 +580,7 @@ public class TransportCalculationHelper
                 // The input location was completed by CheckAndUpdateLocation, so a port code or
                 // default city may be looked up here instead of an empty name.
                 var origin = locationHelper.GetLocation(
-                    country: originCountry, locationName: locationIn, postalCode: postalCode, out string  status);
+                    country: originCountry, city: locationIn, postalcode: postalCode, out string  status);
                 if (origin == null)
                 {
                     errors = $"Found error in line {lineNumber}: Unable to find the origin {status}";
@@ -596,7 +596,7 @@ public class TransportCalculationHelper
                         separator: ";");
                 }
                 var destination = locationHelper.GetLocation(
-                    country: destionationCountry, locationName: desLocation, postalCode: desPostalCode, out status);
+                    country: destionationCountry, city: desLocation, postalcode: desPostalCode, out status);
                 if (destination == null)
                 {
                     errors = $"Found error in line {lineNumber}: Unable to find the destination {status}";
@@ -822,7 +822,7 @@ public class TransportCalculationHelper
         
         // Accepts a country name or a country code. On success, countryCode holds the code used
         // for later lookups.
-        if (!_countryExtension.GetCountryCode(countryNameOrCode: country, countryCode: out countryCode))
+        if (!_countryExtension.GetCountryCode(countryName: country, countryCode: out countryCode))
         {
             error = "Unknown " + originOrDestination.ToLower() + " country " + country;
             countryCode = string.Empty;
@@ -838,7 +838,7 @@ public class TransportCalculationHelper
             {
                 // A default city is looked up only when both the location and the port code are
                 // empty.
-                if (_countryExtension.GetAlternativeCity(countryCode: countryCode, out newLocation))
+                if (_countryExtension.GetAlternativeCity(countryName: countryCode, out newLocation))
                 {
                     error = string.Empty;
                     return true;    
@@ -989,7 +989,7 @@ public class TransportCalculationHelper
         // port. Other transport types keep the resolved place.
         if (string.IsNullOrWhiteSpace(seaportOrAirport))
         {
-            var location = locationHelper.GetLocation(country: country, locationName: locationName, postalCode: postalCode, out status);
+            var location = locationHelper.GetLocation(country: country, city: locationName, postalcode: postalCode, out status);
             if (location == null)
             {
                 return null;

@@ -25,5 +25,7 @@ namespace CarbonFootprint.Client.Enums
         HGVArticulatedClassI = 6,
         [EnumMember(Value = "HGVArticulatedClassII")]
         HGVArticulatedClassII = 7,
+        [EnumMember(Value = "Class12AverageLaden")]
+        Class12AverageLaden = 8,
     }
 }

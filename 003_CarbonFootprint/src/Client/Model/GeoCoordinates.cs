@@ -1,0 +1,8 @@
+namespace CarbonFootprint.Client.Model
+{
+    public class GeoCoordinates
+    {
+        public double Latitude { get; set; }
+        public double Longitude { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace CarbonFootprint.Client.Model
+{
+    public class LocationAndNearestAirport
+    {
+        public AirportInfo NearestAirport { get; set; }
+    }
+}

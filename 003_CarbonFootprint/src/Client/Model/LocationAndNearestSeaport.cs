@@ -1,0 +1,7 @@
+namespace CarbonFootprint.Client.Model
+{
+    public class LocationAndNearestSeaport
+    {
+        public SeaportInfo NearestSeaport { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace CarbonFootprint.Client.Model
+{
+    public class VanTransportRequest : TransportRequest
+    {
+    }
+}
