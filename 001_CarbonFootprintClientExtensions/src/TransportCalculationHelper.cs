@@ -1227,8 +1227,8 @@ public class TransportCalculationHelper
             transporterType,
             originCountry, // origin country
             originLocation,
-            originInfo,
             originPostalCode,
+            originInfo,
             originCode, // origin code
             "",
             "",

@@ -41,7 +41,8 @@ namespace CarbonFootprint.Client.Client
             if (response.StatusCode == 0)
                 throw new ApiException(0, $"Error calling {operation}: {response.ErrorMessage}");
             if (!response.IsSuccessStatusCode)
-                throw new ApiException((int)response.StatusCode, $"Error calling {operation}: {(int)response.StatusCode} {response.StatusDescription} {response.Content}");
+                throw new ApiException((int)response.StatusCode, $"Error calling {operation}: {(int)response.StatusCode} {response.StatusDescription}"
+                    + (string.IsNullOrEmpty(response.Content) ? "" : ": " + response.Content));
 
             var data = string.IsNullOrEmpty(response.Content) ? default : JsonConvert.DeserializeObject<T>(response.Content);
             return new ApiResponse<T>(response.StatusCode, data);
