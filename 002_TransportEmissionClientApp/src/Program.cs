@@ -265,7 +265,7 @@ namespace TransportEmission.ClientApp
             string processor = AppDomain.CurrentDomain.FriendlyName;
             WriteLineToConsole("Usage (Windows): " + processor + ".exe [Settings] [Options] <input file> <output file>", true);
             WriteLineToConsole("Usage (Unix based): dotnet " + processor + ".dll [connectionOptions] [Options] <input file> <output file>", false);
-            WriteLineToConsole("For Unix based and Windows 10 systems, dotnet 6.0 installation is needed", false);
+            WriteLineToConsole("For Unix based and Windows 10 systems, dotnet 10.0 installation is needed", false);
             WriteLineToConsole("Options:", true);
             WriteLineToConsole("--DistanceOnly or -d:    Calculate distances only", false);
             WriteLineToConsole("--IncludeTransfer or -t: Calculate also the transfer distance/emission for the transfer between origin/destination and airport/seaport", false);

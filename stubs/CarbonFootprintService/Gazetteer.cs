@@ -1,5 +1,5 @@
 // Stand-in for the carbon-footprint web service (not the real service): the places it knows,
-// read from data/places.csv, data/seaports.csv and data/airports.csv.
+// read from data/places.csv, data/seaports.csv, data/airports.csv and data/countries.csv.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -21,6 +21,7 @@ public class Gazetteer
     private readonly List<Location> _places;
     private readonly List<SeaportInfo> _seaports;
     private readonly List<Airport> _airports;
+    private readonly List<CountryInfo> _countries;
 
     public Gazetteer(string dataFolder)
     {
@@ -37,6 +38,7 @@ public class Gazetteer
             Info = new AirportInfo { ID = r[0], IataCode = r[1], Name = r[2], CountryCode = r[3], GeoCoordinates = Coordinates(r[4], r[5]) },
             IsLarge = r[6] == "Large"
         }).ToList();
+        _countries = Rows(Path.Combine(dataFolder, "countries.csv")).Select(r => new CountryInfo { CountryCode = r[0], CountryName = r[1] }).ToList();
     }
 
     public static IEnumerable<string[]> Rows(string path) =>
@@ -50,7 +52,8 @@ public class Gazetteer
 
     private static bool Same(string a, string b) => string.Equals(a?.Trim(), b?.Trim(), StringComparison.OrdinalIgnoreCase);
 
-    public bool KnowsCountry(string countryCode) => _places.Any(p => Same(p.CountryCode, countryCode));
+    public CountryInfo FindCountry(string nameOrCode) =>
+        _countries.FirstOrDefault(c => Same(c.CountryCode, nameOrCode) || Same(c.CountryName, nameOrCode));
 
     /// <summary>
     /// A city of the country by name (the row with the postal code, if one fits), else a seaport

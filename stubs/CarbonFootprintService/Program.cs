@@ -62,7 +62,7 @@ namespace CarbonFootprintService
             });
 
             // Look-ups: an unknown place answers 200 with no body.
-            app.MapGet("/Location/country", (string country) => places.KnowsCountry(Required(country)) ? Json(new CountryInfo()) : Results.Ok());
+            app.MapGet("/Location/country", (string country) => Json(places.FindCountry(Required(country))));
             app.MapGet("/Location/location", (string country, string city, string postalCode) =>
                 Json(places.FindLocation(Required(country), Required(city), postalCode)));
             app.MapGet("/Location/locationByAddress", (string address) => Json(places.FindByAddress(Required(address))));

@@ -30,8 +30,9 @@ public class ApiHelperTests
     [Fact]
     public void LookUpsFindCountriesPlacesAirportsAndSeaports()
     {
-        Assert.NotNull(_helper.GetCountry("DE"));
-        Assert.Null(_helper.GetCountry("XX"));
+        foreach (var country in new[] { _helper.GetCountry("Germany"), _helper.GetCountry("de") })
+            Assert.Equal(("DE", "Germany"), (country.CountryCode, country.CountryName));
+        Assert.Null(_helper.GetCountry("Atlantis"));
         Assert.Equal(52.52, _helper.GetLocation("DE", "Berlin", null).GeoCoordinates.Latitude, 3);
         Assert.Null(_helper.GetLocation("DE", "Atlantis", ""));
         Assert.Equal("80331", _helper.GetLocationByAddress("Marienplatz 1, 80331 Munich").PostalCode);
