@@ -1003,8 +1003,8 @@ namespace CarbonFootprint.Client.Extensions
 
         /// <summary>
         /// Never returns null. On any failure it returns a placeholder with NaN distance, NaN CO2Eq
-        /// and NaN coordinates, named after the given port codes, with errorStr set. On timeout
-        /// errorStr stays empty while the placeholder is still returned.
+        /// and NaN coordinates, named after the given port codes, with errorStr set, a timeout
+        /// included.
         /// </summary>
         public CalculationResult GetSeaTransportEmission(int lineNumber, string line, string id, string label, string originSeaport, string destinationSeaport, bool isRefrigerated, SeashipTypeAndSize seaShipTypeAndSite, double weight, out string errorStr)
         {
@@ -1023,7 +1023,7 @@ namespace CarbonFootprint.Client.Extensions
             var response = apiInstance.TransportFreightSeashipEmissionPostAsyncWithHttpInfo(request);
             CalculationResult result = null;
             string errors = string.Empty;
-            response.ContinueWith(tsk =>
+            if (!response.ContinueWith(tsk =>
             {
                 // Status is tested before Exception, so a faulted task reports the line context
                 // rather than the exception text. The Exception branch after it is reached only
@@ -1053,7 +1053,8 @@ namespace CarbonFootprint.Client.Extensions
                     errors = $"Unknown error line {lineNumber}: {line}";
                 }
             })
-            .Wait(5000);
+            .Wait(5000))
+                errors = $"Request timed out line {lineNumber}: {line}";
             errorStr = errors;
             if (result == null)
             {
@@ -1121,8 +1122,8 @@ namespace CarbonFootprint.Client.Extensions
                 return false;
             }
             var transportEmission = GetSeaTransportEmission(lineNumber, line, id, label, originSeaport.NearestSeaport.UnLoCode, destinationSeaport.NearestSeaport.UnLoCode, isRefrigerated, seaShipTypeAndSite, weight, out errors);
-            // The sea call never returns null. A failure is detected only through a non-empty
-            // errorStr. A timeout leaves errorStr empty, so a NaN placeholder can pass this check.
+            // The sea call never returns null. A failure, a timeout included, is detected only
+            // through a non-empty errorStr.
             if (transportEmission == null || !string.IsNullOrWhiteSpace(errors))
             {
                 calculationResults = null;
@@ -1190,7 +1191,7 @@ namespace CarbonFootprint.Client.Extensions
             var response = apiInstance.TransportFreightFlightEmissionPostAsyncWithHttpInfo(request);
             CalculationResult result = null;
             string errors = string.Empty;
-            response.ContinueWith(tsk =>
+            if (!response.ContinueWith(tsk =>
             {
                 if (tsk.Status == TaskStatus.Faulted)
                 {
@@ -1217,7 +1218,8 @@ namespace CarbonFootprint.Client.Extensions
                     errors = $"Unknown error line {lineNumber}: {line}";
                 }
             })
-            .Wait(5000);
+            .Wait(5000))
+                errors = $"Request timed out line {lineNumber}: {line}";
             errorStr = errors;
             if (result == null)
             {
@@ -1261,8 +1263,8 @@ namespace CarbonFootprint.Client.Extensions
         }
 
         /// <summary>
-        /// Unlike GetFlightDistance, this has no IATA fallback to the airport ID, so an empty
-        /// IataCode is sent as is. Road legs here are always non-refrigerated.
+        /// As in GetFlightDistance, an airport without an IATA code is sent by its ID. Road legs
+        /// here are always non-refrigerated.
         /// </summary>
         public bool GetFlightTransportEmission(int lineNumber, string line, string id, string label, Location origin, Location destination, double weight, bool includeTransfer, out List<CalculationResult> calculationResults, out string calculationErrors)
         {
@@ -1281,7 +1283,9 @@ namespace CarbonFootprint.Client.Extensions
                 calculationErrors = errors;
                 return false;
             }
-            var transportEmission = GetFlightTransportEmission(lineNumber, line, id, label, originAirport.NearestAirport.IataCode, destinationAirport.NearestAirport.IataCode, weight, out errors);
+            var originCode = string.IsNullOrWhiteSpace(originAirport.NearestAirport.IataCode) ? originAirport.NearestAirport.ID : originAirport.NearestAirport.IataCode;
+            var destinationCode = string.IsNullOrWhiteSpace(destinationAirport.NearestAirport.IataCode) ? destinationAirport.NearestAirport.ID : destinationAirport.NearestAirport.IataCode;
+            var transportEmission = GetFlightTransportEmission(lineNumber, line, id, label, originCode, destinationCode, weight, out errors);
             if (transportEmission == null || !string.IsNullOrWhiteSpace(errors))
             {
                 calculationResults = null;
@@ -1348,7 +1352,7 @@ namespace CarbonFootprint.Client.Extensions
             var response = apiInstance.TransportFreightRailTransportEmissionPostAsyncWithHttpInfo(request);
             CalculationResult result = null;
             string errors = string.Empty;
-            response.ContinueWith(tsk =>
+            if (!response.ContinueWith(tsk =>
             {
                 if (tsk.Status == TaskStatus.Faulted)
                 {
@@ -1375,7 +1379,8 @@ namespace CarbonFootprint.Client.Extensions
                     errors = $"Unknown error line {lineNumber}: {line}";
                 }
             })
-            .Wait(5000);
+            .Wait(5000))
+                errors = $"Request timed out line {lineNumber}: {line}";
             errorStr = errors;
             if (result == null)
             {
@@ -1431,7 +1436,7 @@ namespace CarbonFootprint.Client.Extensions
             var response = apiInstance.TransportHGVTransportEmissionPostAsyncWithHttpInfo(request);
             CalculationResult result = null;
             string errors = string.Empty;
-            response.ContinueWith(tsk =>
+            if (!response.ContinueWith(tsk =>
             {
                 if (tsk.Status == TaskStatus.Faulted)
                 {
@@ -1458,7 +1463,8 @@ namespace CarbonFootprint.Client.Extensions
                     errors = $"Unknown error line {lineNumber}: {line}";
                 }
             })
-            .Wait(5000);
+            .Wait(5000))
+                errors = $"Request timed out line {lineNumber}: {line}";
             errorStr = errors;
             if (result == null)
             {

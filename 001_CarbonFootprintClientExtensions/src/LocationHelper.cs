@@ -1,3 +1,4 @@
+using System;
 using CarbonFootprint.Client.API;
 using CarbonFootprint.Client.Enums;
 using CarbonFootprint.Client.Model;
@@ -36,10 +37,10 @@ public class LocationHelper
             var apiInstance = new LocationApi(_configuration);
             var response = apiInstance.LocationLocationGetAsyncWithHttpInfo(country, city, postalcode);
 
-            // Waits at most 5 seconds. If the request is still running after that, no exception is
-            // raised and the empty Location is returned with an empty status. A failed request
-            // only throws here if the continuation runs before the wait ends.
-            response.ContinueWith((tsk) => { location = response.Result.Data; }).Wait(5000);
+            // Waits at most 5 seconds. A request still running after that, or a failed one, ends
+            // in the catch below, so null comes back with a status.
+            if (!response.ContinueWith((tsk) => { location = response.Result.Data; }).Wait(5000))
+                throw new TimeoutException();
             status = "";
             return location;
         }
@@ -69,19 +70,17 @@ public class LocationHelper
                 apiInstance
                     .LocationNearestAirportByLocationPostAsyncWithHttpInfo(location,
                         AirportType.IATA);
-            // Same 5-second wait, so the empty AirportInfo can come back on timeout with an empty
-            // status.
-            response.ContinueWith((tsk) => { airport = response.Result.Data.NearestAirport; }).Wait(5000);
+            // Same 5-second wait; a timeout ends in the catch below.
+            if (!response.ContinueWith((tsk) => { airport = response.Result.Data.NearestAirport; }).Wait(5000))
+                throw new TimeoutException();
             status = "";
             return airport;
         }
         catch
         {
-            // A null location throws again inside this handler, because it reads
-            // location.CountryCode.
             status =
-                $"Unable to get the nearest airport to the location " + $"country={location.CountryCode}, " +
-                $"city={location.LocationName}, postal code={location.PostalCode}";
+                $"Unable to get the nearest airport to the location " + $"country={location?.CountryCode}, " +
+                $"city={location?.LocationName}, postal code={location?.PostalCode}";
             return null;
         }
     }
@@ -101,16 +100,17 @@ public class LocationHelper
             var response =
                 apiInstance
                     .LocationNearestSeaportByLocationPostAsyncWithHttpInfo(location);
-            // On timeout the empty SeaportInfo is returned and status stays empty.
-            response.ContinueWith((tsk) => { seaport = response.Result.Data.NearestSeaport; }).Wait(5000);
+            // A timeout ends in the catch below.
+            if (!response.ContinueWith((tsk) => { seaport = response.Result.Data.NearestSeaport; }).Wait(5000))
+                throw new TimeoutException();
             status = "";
             return seaport;
         }
         catch
         {
             status =
-                $"Unable to get the nearest seaport to the location " + $"country={location.CountryCode}, " +
-                $"city={location.LocationName}, postal code={location.PostalCode}";
+                $"Unable to get the nearest seaport to the location " + $"country={location?.CountryCode}, " +
+                $"city={location?.LocationName}, postal code={location?.PostalCode}";
             return null;
         }
     }
@@ -131,7 +131,8 @@ public class LocationHelper
             var response = apiInstance.LocationSeaportByUNLOCODEGetAsyncWithHttpInfo((seaportUnLoCode));
             // The response Data is taken as the seaport itself, unlike the nearest lookup, which
             // reads NearestSeaport from Data.
-            response.ContinueWith((tsk) => { seaport = response.Result.Data; }).Wait(5000);
+            if (!response.ContinueWith((tsk) => { seaport = response.Result.Data; }).Wait(5000))
+                throw new TimeoutException();
             status = "";
             return seaport;
         }
@@ -158,7 +159,8 @@ public class LocationHelper
 
             // The airport comes straight from Data, with the same 5-second limit as the other
             // calls.
-            response.ContinueWith((tsk) => { airport = response.Result.Data; }).Wait(5000);
+            if (!response.ContinueWith((tsk) => { airport = response.Result.Data; }).Wait(5000))
+                throw new TimeoutException();
             status = "";
             return airport;
         }
@@ -186,7 +188,8 @@ public class LocationHelper
             var response = apiInstance.LocationAirportByNameGetAsyncWithHttpInfo(airportName);
 
             // The same wait and failure handling as GetAirport.
-            response.ContinueWith((tsk) => { airport = response.Result.Data; }).Wait(5000);
+            if (!response.ContinueWith((tsk) => { airport = response.Result.Data; }).Wait(5000))
+                throw new TimeoutException();
             status = "";
             return airport;
         }

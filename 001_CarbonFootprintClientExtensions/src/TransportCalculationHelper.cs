@@ -708,11 +708,11 @@ public class TransportCalculationHelper
                 // row.
                 if (!string.IsNullOrWhiteSpace(errors) || transferCalculations == null)
                 {
-                    // The error text starts with the transport type, id and label, joined by ";".
-                    // These end up inside the last cell, so the row has more separators than the
-                    // header.
+                    // The error text starts with the transport type, id and label. Its ";", those
+                    // of the quoted input line among them, become ",", so that the row is as wide
+                    // as the header.
                     errors = string.Join(";",new List<string>
-                    { transportType, id, label, errors } );
+                    { transportType, id, label, errors } ).Replace(';', ',');
                     return CalculationResultToCsv(id: id, label: label,
                         originCountry: country, originLocation: locationIn, originPostalCode: postalCode, originInfo: "", originCode: oriCode,
                         destinationCountry: desCountry, destinationLocation: desLocation, destinationPostalCode: desPostalCode, destinationInfo: "", destinationCode: desCode,

@@ -109,6 +109,9 @@ public class ApiHelperTests
         var failed = _helper.GetFlightTransportEmission(7, "line", "5", "x", "FRA", "XXX", 1, out error);
         Assert.Equal("Task faulted line 7: line", error);
         Assert.Equal((TransportationMode.Flight, true), (failed.TransportMode, double.IsNaN(failed.CO2Eq)));
+        var silent = new ApiHelper(new Configuration { BasePath = _service.SilentUrl });
+        failed = silent.GetSeaTransportEmission(8, "line", "3", "x", "DEHAM", "USNYC", false, SeashipTypeAndSize.ContainerShipAverage, 2, out error);
+        Assert.Equal(("Request timed out line 8: line", true), (error, double.IsNaN(failed.CO2Eq)));
     }
 
     [Fact]
@@ -156,5 +159,16 @@ public class ApiHelperTests
 
         Assert.Null(helper.GetLocation("", "Munich", "", out status));
         Assert.Equal("Unable to find the location country=, city=Munich, postal code=", status);
+        Assert.Null(helper.GetNearestAirport(null, out status));
+        Assert.Equal("Unable to get the nearest airport to the location country=, city=, postal code=", status);
+        Assert.Null(helper.GetNearestSeaPort(null, out status));
+
+        var silent = new LocationHelper(new Configuration { BasePath = _service.SilentUrl });
+        Assert.Null(silent.GetLocation("DE", "Munich", "*", out status));
+        Assert.Equal("Unable to find the location country=DE, city=Munich, postal code=*", status);
+        Assert.Null(silent.GetNearestAirport(munich, out status));
+        Assert.StartsWith("Unable to get the nearest airport to the location country=DE", status);
+        Assert.Null(silent.GetNearestSeaPort(munich, out status));
+        Assert.StartsWith("Unable to get the nearest seaport", status);
     }
 }

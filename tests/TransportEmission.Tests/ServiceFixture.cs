@@ -2,6 +2,8 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading.Tasks;
 using CarbonFootprint.Client.API;
 using CarbonFootprint.Client.Extensions;
@@ -20,8 +22,13 @@ public class ServiceFixture : IAsyncLifetime
     public const string UserName = "demo";
     public const string Password = "demo-password";
     private WebApplication _app;
+    private readonly TcpListener _silent = new(IPAddress.Loopback, 0);
 
     public string Url { get; private set; }
+    /// <summary>
+    /// A loopback address that takes connections and never answers: a service that times out.
+    /// </summary>
+    public string SilentUrl { get; private set; }
     public string ProgramFolder { get; private set; }
     public string CountryLookupPath => Path.Combine(AppContext.BaseDirectory, "CountryLookup.csv");
 
@@ -30,6 +37,8 @@ public class ServiceFixture : IAsyncLifetime
         _app = StandIn.Build(new[] { "--urls", "http://127.0.0.1:0" });
         await _app.StartAsync();
         Url = _app.Urls.First();
+        _silent.Start();
+        SilentUrl = $"http://127.0.0.1:{((IPEndPoint)_silent.LocalEndpoint).Port}";
 
         ProgramFolder = Directory.CreateTempSubdirectory("clientapp").FullName;
         foreach (var file in Directory.GetFiles(AppContext.BaseDirectory))
@@ -43,6 +52,7 @@ public class ServiceFixture : IAsyncLifetime
     public async Task DisposeAsync()
     {
         await _app.StopAsync();
+        _silent.Stop();
         Directory.Delete(ProgramFolder, true);
     }
 
