@@ -111,35 +111,35 @@ namespace TransportEmission.ClientApp
                 if (args[i].StartsWith("-"))
                 {
                     // Option names are matched case-insensitively. The values after "-s:", "-u:",
-                    // "-p:" and "-f:" keep their original case because the prefix is removed from
-                    // the unlowered argument.
+                    // "-p:" and "-f:" keep their original case because only the three prefix
+                    // characters are cut from the unlowered argument.
                     if (args[i].ToLower() == "--includetransfer" || args[i].ToLower() == "-t")
                         includeTransfer = true;
                     else if (args[i].ToLower() == "--distanceonly" || args[i].ToLower() == "-d")
                         distanceOnly = true;
                     else if (args[i].ToLower() == "--checkonly" || args[i].ToLower() == "-c")
                         checkOnly = true;
-                    else if (args[i].ToLower().StartsWith("-s"))
+                    else if (args[i].ToLower().StartsWith("-s:"))
                     {
                         // Any connection option creates the setting here. Setup then skips loading
                         // the settings file, so the other connection values must also come from
                         // the command line or the prompts.
                         _setting ??= new Setting();
-                        _setting.BaseUrl = args[i].Replace("-s:", "");
+                        _setting.BaseUrl = args[i].Substring(3);
                     }
                     else if (args[i].ToLower().StartsWith("-u:"))
                     {
                         _setting ??= new Setting();
-                        _setting.UserName = args[i].Replace("-u:", "");
+                        _setting.UserName = args[i].Substring(3);
                     }
                     else if (args[i].ToLower().StartsWith("-p:"))
                     {
                         _setting ??= new Setting();
-                        _setting.Password = args[i].Replace("-p:", "");
+                        _setting.Password = args[i].Substring(3);
                     }
                     else if (args[i].ToLower().StartsWith("-f:"))
                     {
-                        dataFolder = args[i].Replace("-f:", "");
+                        dataFolder = args[i].Substring(3);
                     }
                     else
                     {
@@ -153,8 +153,10 @@ namespace TransportEmission.ClientApp
             }
 
             // Paths are taken by position after the options. For "-t -s:x in.csv out.csv",
-            // optionCount is 2, so the paths are args[2] and args[3]. This only holds when every
-            // option precedes the two paths.
+            // optionCount is 2, so the paths are args[2] and args[3]. Anything but two paths after
+            // every option is wrong usage.
+            if (args.Length != optionCount + 2 || args[optionCount].StartsWith("-") || args[optionCount + 1].StartsWith("-"))
+                return false;
             inFilePath = args[optionCount];
             outFilePath = args[optionCount + 1];
 
@@ -184,7 +186,7 @@ namespace TransportEmission.ClientApp
             // load setting from a file
             _setting ??= Setting.Deserialize(null);
 
-            if (_setting == null || string.IsNullOrWhiteSpace(_configuration.BasePath))
+            if (_setting == null || string.IsNullOrWhiteSpace(_setting.BaseUrl))
             {
                 WriteLineToConsole("Was unable to load settings from " + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "appSettings.json"), true);
                 return false;
