@@ -195,7 +195,8 @@ public partial class MainWindow : Window
             }
             if (!path.EndsWith("\""))
             {
-                path = $"{path}\"";
+                // Backslashes before the closing quote are doubled, so that they don't escape it.
+                path = $"{path}{new string('\\', path.Length - path.TrimEnd('\\').Length)}\"";
             }
 			return path;
 		}
