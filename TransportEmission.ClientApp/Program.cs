@@ -16,7 +16,7 @@ namespace TransportEmission.ClientApp
         /// </summary>
         static int Main(string[] args)
         {
-            int success = 0;
+            int exitCode = 0;
 
             // Two file paths plus at most six options, so 2 to 8 arguments.
             if (args.Length >= 2 && args.Length <= 8)
@@ -31,20 +31,20 @@ namespace TransportEmission.ClientApp
                     {
                         WriteLineToConsole("Unknown command line option found or wrong usage", true);
                         Usage();
-                        success = 1;
+                        exitCode = 1;
                     }
 
                     // check that input file exists and output file can be created
                     // log warnings
                     else if (!CheckFiles(inFilePath, outFilePath))
                     {
-                        success = 2;
+                        exitCode = 2;
                     }
 
                     // setup connection and authenticate user
                     else if (!Setup())
                     {
-                        success = 4;
+                        exitCode = 4;
                     }
                     else
                     {
@@ -70,19 +70,19 @@ namespace TransportEmission.ClientApp
                         TimeSpan average = helper.TotalNumberOfLines > 0 ? duration / helper.TotalNumberOfLines : new TimeSpan();
                         WriteLineToConsole($"Calculate {helper.TotalNumberOfLines} in {duration}; Average:  {average}");
 
-                        success = 0;
+                        exitCode = 0;
                     }
                 }
                 catch (Exception ex)
                 {
                     WriteLineToConsole(ex.Message, true);
-                    success = 3;
+                    exitCode = 3;
                 }
             }
             else
             {
                 Usage();
-                success = 1;
+                exitCode = 1;
             }
 
             // This waits for Return on every exit path, including errors, so the console window
@@ -90,7 +90,7 @@ namespace TransportEmission.ClientApp
             Console.WriteLine("Press <Return> to end the process");
             Console.ReadLine();
 
-            return success;
+            return exitCode;
         }
 
         public static bool ParseCommandLine(string[] args, out bool distanceOnly, out bool includeTransfer, out bool checkOnly, out string inFilePath, out string outFilePath, out string dataFolder)
@@ -264,9 +264,9 @@ namespace TransportEmission.ClientApp
 
         private static void Usage()
         {
-            string processor = AppDomain.CurrentDomain.FriendlyName;
-            WriteLineToConsole("Usage (Windows): " + processor + ".exe [Settings] [Options] <input file> <output file>", true);
-            WriteLineToConsole("Usage (Unix based): dotnet " + processor + ".dll [connectionOptions] [Options] <input file> <output file>", false);
+            string programName = AppDomain.CurrentDomain.FriendlyName;
+            WriteLineToConsole("Usage (Windows): " + programName + ".exe [Settings] [Options] <input file> <output file>", true);
+            WriteLineToConsole("Usage (Unix based): dotnet " + programName + ".dll [connectionOptions] [Options] <input file> <output file>", false);
             WriteLineToConsole("For Unix based and Windows 10 systems, dotnet 10.0 installation is needed", false);
             WriteLineToConsole("Options:", true);
             WriteLineToConsole("--DistanceOnly or -d:    Calculate distances only", false);
@@ -316,7 +316,7 @@ namespace TransportEmission.ClientApp
                     case ConsoleKey.Backspace:
                         if (pass.Length > 0)
                         {
-                            pass = pass.Substring(0, (pass.Length - 1));
+                            pass = pass.Substring(0, pass.Length - 1);
                             // Moving back, writing a space and moving back again erases the last
                             // asterisk on screen.
                             Console.Write("\b \b");
