@@ -18,11 +18,10 @@ namespace CarbonFootprint.Client.Extensions
     public class ApiHelper
     {
         /// <summary>
-        /// The initializer is replaced by the constructor, so the instance always holds the
-        /// configuration it was given. Authenticate writes the access token into this shared
-        /// object, so every API instance created afterwards sends that token.
+        /// Authenticate writes the access token into this shared object, so every API instance
+        /// created afterwards sends that token.
         /// </summary>
-        private readonly Configuration _configuration = new Configuration();
+        private readonly Configuration _configuration;
 
         public ApiHelper(Configuration configuration)
         {
@@ -246,7 +245,7 @@ namespace CarbonFootprint.Client.Extensions
                 // The checks run in order. A faulted task reports its exception message first; the
                 // status check after it only catches a fault with no exception. The HTTP status is
                 // checked before the data is used.
-                response?.ContinueWith(tsk =>
+                response.ContinueWith(tsk =>
                 {
                     if (tsk.Exception != null)
                     {
@@ -313,7 +312,7 @@ namespace CarbonFootprint.Client.Extensions
             bool returnValue = true;
             if (response != null)
             {
-                response?.ContinueWith(tsk =>
+                response.ContinueWith(tsk =>
                 {
                     if (tsk.Exception != null)
                     {
@@ -370,8 +369,8 @@ namespace CarbonFootprint.Client.Extensions
             LocationAndNearestSeaport originSeaport;
             LocationAndNearestSeaport destinationSeaport;
             CalculationResult seaDistance;
-            CalculationResult streetDistance;
-            CalculationResult streetDistance2;
+            CalculationResult originStreetDistance;
+            CalculationResult destinationStreetDistance;
             string errors;
             // A named port is resolved as a city in the origin's country. The nearest seaport to
             // that city is then used, so the port name does not need to be a UN/LOCODE.
@@ -450,7 +449,7 @@ namespace CarbonFootprint.Client.Extensions
                 }
                 // The port's own coordinates are used so that the road request needs no further
                 // geocoding. PostalCode and LocationId stay unset.
-                Location originPortLocation2 = new Location
+                Location originSeaportLocation = new Location
                 {
                     CountryCode = originSeaport.NearestSeaport.CountryCode,
                     GeoCoordinates = originSeaport.NearestSeaport.GeoCoordinates,
@@ -458,7 +457,7 @@ namespace CarbonFootprint.Client.Extensions
                 };
                 // A failed first road leg stops the sequence before the second leg. The result
                 // then holds only the sea leg, and calculationErrors carries the road error.
-                if (!GetStreetDistance(id, label, origin, originPortLocation2, out streetDistance, out errors) || streetDistance == null)
+                if (!GetStreetDistance(id, label, origin, originSeaportLocation, out originStreetDistance, out errors) || originStreetDistance == null)
                 {
                     calculationResults = results;
                     calculationErrors = errors;
@@ -466,8 +465,8 @@ namespace CarbonFootprint.Client.Extensions
                 }
                 else
                 {
-                    results.Add(streetDistance);
-                    Location destinationPortLocation2 = new Location
+                    results.Add(originStreetDistance);
+                    Location destinationSeaportLocation = new Location
                     {
                         CountryCode = destinationSeaport.NearestSeaport.CountryCode,
                         GeoCoordinates = destinationSeaport.NearestSeaport.GeoCoordinates,
@@ -476,7 +475,7 @@ namespace CarbonFootprint.Client.Extensions
                     // When this fails, the list holds the sea leg and the origin road leg, and the
                     // return value is still true. Callers must read calculationErrors to notice
                     // that a leg is missing.
-                    if (!GetStreetDistance(id, label, destinationPortLocation2, destination, out streetDistance2, out errors) || streetDistance2 == null)
+                    if (!GetStreetDistance(id, label, destinationSeaportLocation, destination, out destinationStreetDistance, out errors) || destinationStreetDistance == null)
                     {
                         calculationResults = results;
                         calculationErrors = errors;
@@ -484,7 +483,7 @@ namespace CarbonFootprint.Client.Extensions
                     }
                     else
                     {
-                        results.Add(streetDistance2);
+                        results.Add(destinationStreetDistance);
                         calculationErrors = errors;
                         calculationResults = results;
                         return true;
@@ -505,8 +504,8 @@ namespace CarbonFootprint.Client.Extensions
             LocationAndNearestAirport originAirport;
             LocationAndNearestAirport destinationAirport;
             CalculationResult flightDistance;
-            CalculationResult streetDistance;
-            CalculationResult streetDistance2;
+            CalculationResult originStreetDistance;
+            CalculationResult destinationStreetDistance;
             string errors;
             if (!string.IsNullOrWhiteSpace(originPort))
             {
@@ -593,13 +592,13 @@ namespace CarbonFootprint.Client.Extensions
                     calculationErrors = errors;
                     return true;
                 }
-                Location originPortLocation2 = new Location
+                Location originAirportLocation = new Location
                 {
                     CountryCode = originAirport.NearestAirport.CountryCode,
                     GeoCoordinates = originAirport.NearestAirport.GeoCoordinates,
                     LocationName = originAirport.NearestAirport.Name
                 };
-                if (!GetStreetDistance(id, label, origin, originPortLocation2, out streetDistance, out errors) || streetDistance == null)
+                if (!GetStreetDistance(id, label, origin, originAirportLocation, out originStreetDistance, out errors) || originStreetDistance == null)
                 {
                     calculationResults = results;
                     calculationErrors = errors;
@@ -607,14 +606,14 @@ namespace CarbonFootprint.Client.Extensions
                 }
                 else
                 {
-                    results.Add(streetDistance);
-                    Location destinationPortLocation2 = new Location
+                    results.Add(originStreetDistance);
+                    Location destinationAirportLocation = new Location
                     {
                         CountryCode = destinationAirport.NearestAirport.CountryCode,
                         GeoCoordinates = destinationAirport.NearestAirport.GeoCoordinates,
                         LocationName = destinationAirport.NearestAirport.Name
                     };
-                    if (!GetStreetDistance(id, label, destinationPortLocation2, destination, out streetDistance2, out errors) || streetDistance2 == null)
+                    if (!GetStreetDistance(id, label, destinationAirportLocation, destination, out destinationStreetDistance, out errors) || destinationStreetDistance == null)
                     {
                         calculationResults = results;
                         calculationErrors = errors;
@@ -622,7 +621,7 @@ namespace CarbonFootprint.Client.Extensions
                     }
                     else
                     {
-                        results.Add(streetDistance2);
+                        results.Add(destinationStreetDistance);
                         calculationErrors = errors;
                         calculationResults = results;
                         return true;
@@ -651,7 +650,7 @@ namespace CarbonFootprint.Client.Extensions
             bool returnValue = true;
             if (response != null)
             {
-                response?.ContinueWith(tsk =>
+                response.ContinueWith(tsk =>
                 {
                     if (tsk.Exception != null)
                     {
@@ -715,7 +714,7 @@ namespace CarbonFootprint.Client.Extensions
             bool returnValue = true;
             if (response != null)
             {
-                response?.ContinueWith(tsk =>
+                response.ContinueWith(tsk =>
                 {
                     if (tsk.Exception != null)
                     {
@@ -1006,7 +1005,7 @@ namespace CarbonFootprint.Client.Extensions
         /// and NaN coordinates, named after the given port codes, with errorStr set, a timeout
         /// included.
         /// </summary>
-        public CalculationResult GetSeaTransportEmission(int lineNumber, string line, string id, string label, string originSeaport, string destinationSeaport, bool isRefrigerated, SeashipTypeAndSize seaShipTypeAndSite, double weight, out string errorStr)
+        public CalculationResult GetSeaTransportEmission(int lineNumber, string line, string id, string label, string originSeaport, string destinationSeaport, bool isRefrigerated, SeashipTypeAndSize seaShipTypeAndSize, double weight, out string errorStr)
         {
             var apiInstance = new TransportApi(_configuration);
             var request = new FreightSeaTransportEmissionRequest
@@ -1016,7 +1015,7 @@ namespace CarbonFootprint.Client.Extensions
                 OriginSeaportCode = originSeaport,
                 DestinationSeaportCode = destinationSeaport,
                 IsRefrigerated = isRefrigerated,
-                ShipTypeAndSize = seaShipTypeAndSite,
+                ShipTypeAndSize = seaShipTypeAndSize,
                 TransportMode = TransportationMode.CargoShip,
                 Weight = weight
             };
@@ -1102,7 +1101,7 @@ namespace CarbonFootprint.Client.Extensions
         /// optionally, the two road legs. Those road legs use the Class12AverageLaden HGV type and
         /// the same refrigeration flag and weight.
         /// </summary>
-        public bool GetSeaTransportEmission(int lineNumber, string line, string id, string label, Location origin, Location destination, bool isRefrigerated, SeashipTypeAndSize seaShipTypeAndSite, double weight, bool includeTransfer, out List<CalculationResult> calculationResults, out string calculationErrors)
+        public bool GetSeaTransportEmission(int lineNumber, string line, string id, string label, Location origin, Location destination, bool isRefrigerated, SeashipTypeAndSize seaShipTypeAndSize, double weight, bool includeTransfer, out List<CalculationResult> calculationResults, out string calculationErrors)
         {
             var results = new List<CalculationResult>();
             string errors;
@@ -1121,7 +1120,7 @@ namespace CarbonFootprint.Client.Extensions
                 calculationErrors = errors;
                 return false;
             }
-            var transportEmission = GetSeaTransportEmission(lineNumber, line, id, label, originSeaport.NearestSeaport.UnLoCode, destinationSeaport.NearestSeaport.UnLoCode, isRefrigerated, seaShipTypeAndSite, weight, out errors);
+            var transportEmission = GetSeaTransportEmission(lineNumber, line, id, label, originSeaport.NearestSeaport.UnLoCode, destinationSeaport.NearestSeaport.UnLoCode, isRefrigerated, seaShipTypeAndSize, weight, out errors);
             // The sea call never returns null. A failure, a timeout included, is detected only
             // through a non-empty errorStr.
             if (transportEmission == null || !string.IsNullOrWhiteSpace(errors))
@@ -1270,14 +1269,14 @@ namespace CarbonFootprint.Client.Extensions
         {
             var results = new List<CalculationResult>();
             string errors;
-            var apiInstance = new ApiHelper(_configuration);
-            if (!apiInstance.GetNearestAirportByLocation(origin, out LocationAndNearestAirport originAirport, out errors, AirportType.Large) || originAirport == null)
+            var apiHelper = new ApiHelper(_configuration);
+            if (!apiHelper.GetNearestAirportByLocation(origin, out LocationAndNearestAirport originAirport, out errors, AirportType.Large) || originAirport == null)
             {
                 calculationResults = null;
                 calculationErrors = errors;
                 return false;
             }
-            if (!apiInstance.GetNearestAirportByLocation(destination, out LocationAndNearestAirport destinationAirport, out errors, AirportType.Large) || destinationAirport == null)
+            if (!apiHelper.GetNearestAirportByLocation(destination, out LocationAndNearestAirport destinationAirport, out errors, AirportType.Large) || destinationAirport == null)
             {
                 calculationResults = null;
                 calculationErrors = errors;
