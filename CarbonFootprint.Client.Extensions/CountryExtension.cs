@@ -57,20 +57,20 @@ public class CountryExtension
         }
     }
 
-    public bool GetCountryCode(string countryName, out string countryCode)
+    public bool GetCountryCode(string countryNameOrCode, out string countryCode)
     {
         if (_countryList.Count == 0)
         {
             throw new ApplicationException("No Data found please check");
         }
 
-        countryName = countryName.Trim();
+        countryNameOrCode = countryNameOrCode.Trim();
 
         // Matches on either the name or the code, ignoring case; with duplicate rows the first one
         // in file order wins.
         var country = _countryList.FirstOrDefault(cn =>
-            cn.CountryName.Equals(countryName, StringComparison.InvariantCultureIgnoreCase) ||
-            cn.CountryCode.Equals(countryName, StringComparison.InvariantCultureIgnoreCase));
+            cn.CountryName.Equals(countryNameOrCode, StringComparison.InvariantCultureIgnoreCase) ||
+            cn.CountryCode.Equals(countryNameOrCode, StringComparison.InvariantCultureIgnoreCase));
 
         if (country == null)
         {
@@ -84,21 +84,21 @@ public class CountryExtension
         }
     }
 
-    public bool GetAlternativeCity(string countryName, out string city)
+    public bool GetAlternativeCity(string countryNameOrCode, out string city)
     {
         if (_countryList.Count == 0)
         {
             throw new ApplicationException("No Data found please check");
         }
 
-        countryName = countryName.Trim();
+        countryNameOrCode = countryNameOrCode.Trim();
 
         // Uses the same name-or-code match as GetCountryCode, so "gb" and "United Kingdom" return
         // the same city.
         var country =
             _countryList.FirstOrDefault(cn =>
-                cn.CountryName.Equals(countryName, StringComparison.InvariantCultureIgnoreCase) ||
-                cn.CountryCode.Equals(countryName, StringComparison.InvariantCultureIgnoreCase));
+                cn.CountryName.Equals(countryNameOrCode, StringComparison.InvariantCultureIgnoreCase) ||
+                cn.CountryCode.Equals(countryNameOrCode, StringComparison.InvariantCultureIgnoreCase));
 
         if (country == null)
         {

@@ -7,10 +7,7 @@ namespace CarbonFootprint.Client.Extensions;
 
 public class LocationHelper
 {
-    /// <summary>
-    /// The constructor always overwrites this default instance.
-    /// </summary>
-    private readonly Configuration _configuration = new ();
+    private readonly Configuration _configuration;
     
     /// <summary>
     /// inject the Configuration class once and reuse it everywhere
@@ -25,9 +22,9 @@ public class LocationHelper
     /// </summary>
     /// <param name="country">Country code like GB</param>
     /// <param name="city">City name</param>
-    /// <param name="postalcode">Postal code. If no code is available put it as * which will return the approximate location for the centrel of the city</param>
+    /// <param name="postalCode">Postal code. If no code is available put it as * which will return the approximate location for the centrel of the city</param>
     /// <param name="status"> if the call is successful then status is empty else it will have the error code</param>
-    public Location GetLocation(string country, string city, string postalcode, out string status)
+    public Location GetLocation(string country, string city, string postalCode, out string status)
     {
         try
         {
@@ -35,7 +32,7 @@ public class LocationHelper
 
             // A new API client is created for each call, all sharing the injected configuration.
             var apiInstance = new LocationApi(_configuration);
-            var response = apiInstance.LocationLocationGetAsyncWithHttpInfo(country, city, postalcode);
+            var response = apiInstance.LocationLocationGetAsyncWithHttpInfo(country, city, postalCode);
 
             // Waits at most 5 seconds. A request still running after that, or a failed one, ends
             // in the catch below, so null comes back with a status.
@@ -47,7 +44,7 @@ public class LocationHelper
         catch
         {
             status =
-                $"Unable to find the location country={country}, city={city}, postal code={postalcode}";
+                $"Unable to find the location country={country}, city={city}, postal code={postalCode}";
             // Every failure returns null with a message, so callers have to check status or null
             // instead of catching.
             return null;
@@ -79,7 +76,7 @@ public class LocationHelper
         catch
         {
             status =
-                $"Unable to get the nearest airport to the location " + $"country={location?.CountryCode}, " +
+                $"Unable to get the nearest airport to the location country={location?.CountryCode}, " +
                 $"city={location?.LocationName}, postal code={location?.PostalCode}";
             return null;
         }
@@ -109,7 +106,7 @@ public class LocationHelper
         catch
         {
             status =
-                $"Unable to get the nearest seaport to the location " + $"country={location?.CountryCode}, " +
+                $"Unable to get the nearest seaport to the location country={location?.CountryCode}, " +
                 $"city={location?.LocationName}, postal code={location?.PostalCode}";
             return null;
         }
@@ -128,7 +125,7 @@ public class LocationHelper
             var apiInstance = new LocationApi(_configuration);
 
             var seaport = new SeaportInfo();
-            var response = apiInstance.LocationSeaportByUNLOCODEGetAsyncWithHttpInfo((seaportUnLoCode));
+            var response = apiInstance.LocationSeaportByUNLOCODEGetAsyncWithHttpInfo(seaportUnLoCode);
             // The response Data is taken as the seaport itself, unlike the nearest lookup, which
             // reads NearestSeaport from Data.
             if (!response.ContinueWith((tsk) => { seaport = response.Result.Data; }).Wait(5000))
@@ -138,7 +135,7 @@ public class LocationHelper
         }
         catch
         {
-            status = $"Unable to get the seaport with the UNLOCODE " + $"{seaportUnLoCode}";
+            status = $"Unable to get the seaport with the UNLOCODE {seaportUnLoCode}";
             return null;
         }
     }
@@ -167,7 +164,7 @@ public class LocationHelper
         catch
         {
             status =
-                $"Unable to get the airport with the IATA code " + iataCode;
+                "Unable to get the airport with the IATA code " + iataCode;
             return null;
         }
     }
@@ -196,7 +193,7 @@ public class LocationHelper
         catch
         {
             status =
-                $"Unable to get the airport with the name " + airportName;
+                "Unable to get the airport with the name " + airportName;
             return null;
         }
     }

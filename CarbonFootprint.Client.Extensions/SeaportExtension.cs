@@ -23,7 +23,6 @@ public static class SeaportExtension
 
     static SeaportExtension()
     {
-        _filePath = string.Empty;
         _seaportList = new List<SeaportAndCode>();
         _filePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SeaportLookup.csv");
         // A missing or unreadable file makes the type initializer fail, and every later use of
@@ -59,7 +58,7 @@ public static class SeaportExtension
     /// </summary>
     /// <param name="cityName">City name or the UNLOCODE of the seaport</param>
     /// <param name="seaportCode">The UNLOCODE associated with the seaport</param>
-    /// <returns>true stadnds for success and false stands for no seaport found</returns>
+    /// <returns>true stands for success and false stands for no seaport found</returns>
     public static bool GetSeaportCode(string cityName, out string seaportCode)
     {
         if (_seaportList.Count == 0)

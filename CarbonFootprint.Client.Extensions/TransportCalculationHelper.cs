@@ -580,7 +580,7 @@ public class TransportCalculationHelper
                 // The input location was completed by CheckAndUpdateLocation, so a port code or
                 // default city may be looked up here instead of an empty name.
                 var origin = locationHelper.GetLocation(
-                    country: originCountry, city: locationIn, postalcode: postalCode, out string  status);
+                    country: originCountry, city: locationIn, postalCode: postalCode, out string  status);
                 if (origin == null)
                 {
                     errors = $"Found error in line {lineNumber}: Unable to find the origin {status}";
@@ -596,7 +596,7 @@ public class TransportCalculationHelper
                         separator: ";");
                 }
                 var destination = locationHelper.GetLocation(
-                    country: destionationCountry, city: desLocation, postalcode: desPostalCode, out status);
+                    country: destionationCountry, city: desLocation, postalCode: desPostalCode, out status);
                 if (destination == null)
                 {
                     errors = $"Found error in line {lineNumber}: Unable to find the destination {status}";
@@ -822,7 +822,7 @@ public class TransportCalculationHelper
         
         // Accepts a country name or a country code. On success, countryCode holds the code used
         // for later lookups.
-        if (!_countryExtension.GetCountryCode(countryName: country, countryCode: out countryCode))
+        if (!_countryExtension.GetCountryCode(countryNameOrCode: country, countryCode: out countryCode))
         {
             error = "Unknown " + originOrDestination.ToLower() + " country " + country;
             countryCode = string.Empty;
@@ -838,7 +838,7 @@ public class TransportCalculationHelper
             {
                 // A default city is looked up only when both the location and the port code are
                 // empty.
-                if (_countryExtension.GetAlternativeCity(countryName: countryCode, out newLocation))
+                if (_countryExtension.GetAlternativeCity(countryNameOrCode: countryCode, out newLocation))
                 {
                     error = string.Empty;
                     return true;    
@@ -989,7 +989,7 @@ public class TransportCalculationHelper
         // port. Other transport types keep the resolved place.
         if (string.IsNullOrWhiteSpace(seaportOrAirport))
         {
-            var location = locationHelper.GetLocation(country: country, city: locationName, postalcode: postalCode, out status);
+            var location = locationHelper.GetLocation(country: country, city: locationName, postalCode: postalCode, out status);
             if (location == null)
             {
                 return null;
