@@ -30,7 +30,7 @@ public class TransportCalculationHelper
     /// </summary>
     public TransportCalculationHelper(Configuration configuration, string countryExtensionPath)
     {
-        this._configuration = configuration;
+        _configuration = configuration;
         _countryExtension = new CountryExtension(countryExtensionPath);
     }
 
@@ -55,23 +55,23 @@ public class TransportCalculationHelper
                 var originLocation = items[4];
                 var originPostalCode = items[5];
                 var originCode = items[6];
-                var destionationCountry = items[7];
+                var destinationCountry = items[7];
                 var destinationLocation = items[8];
                 var destinationPostalCode = items[9];
                 var destinationCode = items[10];
                 var errors = string.Empty;
-                if (!Enum.TryParse<TransportType>(value: transportType, out var parsedTransportationType))
+                if (!Enum.TryParse<TransportType>(value: transportType, out _))
                 {
                     errors = string.Join(separator: ";",
                         new string[]
                         {
                             transportType, id, label, originCountry, originLocation, originPostalCode, originCode,
-                            destionationCountry, destinationLocation, destinationPostalCode, destinationCode,
+                            destinationCountry, destinationLocation, destinationPostalCode, destinationCode,
                             $"Found error in line {lineNumber}! Unknown transport type {transportType}"
                         });
                     return errors;
                 }
-                string country;
+                string countryCodeTo;
                 List<CalculationResult> distances;
                 string newLocation;
                 if (CheckAndUpdateLocation(
@@ -87,11 +87,11 @@ public class TransportCalculationHelper
                     originLocation = newLocation;
                     if (CheckAndUpdateLocation(
                             originOrDestination: "Destination",
-                            country: destionationCountry,
+                            country: destinationCountry,
                             location: destinationLocation,
                             postalCode: destinationPostalCode,
                             airportOrSeaPort: destinationCode,
-                            countryCode: out country,
+                            countryCode: out countryCodeTo,
                             newLocation: out newLocation,
                             out errors))
                     {
@@ -107,7 +107,7 @@ public class TransportCalculationHelper
                             originPostalCode: originPostalCode,
                             originInfo: "",
                             originCode: originCode,
-                            destinationCountry: destionationCountry,
+                            destinationCountry: destinationCountry,
                             destinationLocation: destinationLocation,
                             destinationPostalCode: destinationPostalCode,
                             destinationInfo: "",
@@ -129,7 +129,7 @@ public class TransportCalculationHelper
                         originPostalCode: originPostalCode,
                         originInfo: "",
                         originCode: originCode,
-                        destinationCountry: destionationCountry,
+                        destinationCountry: destinationCountry,
                         destinationLocation: destinationLocation,
                         destinationPostalCode: destinationPostalCode,
                         destinationInfo: "",
@@ -151,7 +151,7 @@ public class TransportCalculationHelper
                     originCode: originCode,
                     originLatitude: double.NaN,
                     originLongitude: double.NaN,
-                    destinationCountry: country,
+                    destinationCountry: countryCodeTo,
                     destinationCity: destinationLocation,
                     destinationPostalCode: destinationPostalCode,
                     destinationCode: destinationCode,
@@ -175,7 +175,7 @@ public class TransportCalculationHelper
                         originPostalCode: originPostalCode,
                         originInfo: "",
                         originCode: originCode,
-                        destinationCountry: destionationCountry,
+                        destinationCountry: destinationCountry,
                         destinationLocation: destinationLocation,
                         destinationPostalCode: destinationPostalCode,
                         destinationInfo: "",
@@ -199,7 +199,7 @@ public class TransportCalculationHelper
                             originLocation: originLocation,
                             originPostalCode: originPostalCode,
                             originCode: originCode,
-                            destinationCountry: destionationCountry,
+                            destinationCountry: destinationCountry,
                             destinationLocation: destinationLocation,
                             destinationPostalCode: destinationPostalCode,
                             destinationCode: destinationCode,
@@ -303,11 +303,9 @@ public class TransportCalculationHelper
         out string errorStr)
     {
 
-        // A new API client and helper are created on each call, so every line builds its own.
-        var transportationApi = new TransportApi(_configuration);
+        // A new helper is created on each call, so every line builds its own.
         var helper = new ApiHelper(_configuration);
 
-        var logInfo = new List<object> { id, label };
         if (string.IsNullOrWhiteSpace(originCountry) || string.IsNullOrWhiteSpace(originCity))
         {
             errorStr = "OriginCountry and OriginCity can not be empty";
@@ -368,7 +366,7 @@ public class TransportCalculationHelper
                     calculationResult: out var result, 
                     calculationErrors: out errStr) || result == null)
             {
-                errorStr = string.IsNullOrWhiteSpace(errStr)? "Unable to get street distance!" : errStr.ToString();
+                errorStr = string.IsNullOrWhiteSpace(errStr)? "Unable to get street distance!" : errStr;
                 return null;
             }
             calculations.Add(result);
@@ -377,7 +375,7 @@ public class TransportCalculationHelper
         {
             if (!helper.GetRailDistance(id: id, label: label, origin: origin, destination: destination, calculationResult: out var result, calculationErrors: out errStr) || result == null)
             {
-                errorStr = string.IsNullOrWhiteSpace(errStr)? "Unable to get rail distance!" : errStr.ToString();
+                errorStr = string.IsNullOrWhiteSpace(errStr)? "Unable to get rail distance!" : errStr;
                 return null;
             }
             calculations.Add(result);
@@ -389,7 +387,7 @@ public class TransportCalculationHelper
                     originPort: originCode, destinationPort: destinationCode, includeTransfer, 
                     out calculations, out errStr) || calculations == null)
             {
-                errorStr = string.IsNullOrWhiteSpace(errStr)? "Unable to get sea distance!" : errStr.ToString();
+                errorStr = string.IsNullOrWhiteSpace(errStr)? "Unable to get sea distance!" : errStr;
                 return null;
             }    
         }
@@ -400,7 +398,7 @@ public class TransportCalculationHelper
                    originPort: originCode, destinationPort: destinationCode, includeTransfer, 
                    out calculations, out errStr) || calculations == null) 
             {
-                errorStr = string.IsNullOrWhiteSpace(errStr)? "Unable to get flight distance!" : errStr.ToString();
+                errorStr = string.IsNullOrWhiteSpace(errStr)? "Unable to get flight distance!" : errStr;
                 return null;
             }
         }
@@ -447,7 +445,7 @@ public class TransportCalculationHelper
                 var desLocation = items[8];
                 var desPostalCode = items[9];
                 var desCode = items[10];
-                var excelTransferType = items[11];
+                var transporterType = items[11];
                 var refrigeratedStr = items[12];
                 var weightStr = items[13];
                 bool refrigerated = false;
@@ -470,20 +468,20 @@ public class TransportCalculationHelper
                         transportType: transportType,
                         weightStr: weightStr,
                         refrigeratedStr: refrigeratedStr,
-                        transporterType: excelTransferType,
+                        transporterType: transporterType,
                         errors: $"Found error in line {lineNumber}! Unknown transport type {transportType}",
                         includeTransfer,
                         separator: ";");
                 }
 
-                string originCountry, destionationCountry, newLocationIn, newDesLocation;
+                string originCountryCode, destinationCountryCode, newLocationIn, newDesLocation;
                 if (CheckAndUpdateLocation(
                         originOrDestination: "Origin",
                         country: country,
                         location: locationIn,
                         postalCode: postalCode,
                         airportOrSeaPort: oriCode,
-                        countryCode: out originCountry,
+                        countryCode: out originCountryCode,
                         newLocation: out newLocationIn,
                         out errors))
                 {
@@ -494,7 +492,7 @@ public class TransportCalculationHelper
                             location: desLocation,
                             postalCode: desPostalCode,
                             airportOrSeaPort: desCode,
-                            countryCode: out destionationCountry,
+                            countryCode: out destinationCountryCode,
                             newLocation:out newDesLocation,
                             out errors))
                     {
@@ -518,7 +516,7 @@ public class TransportCalculationHelper
                             transportType: transportType,
                             weightStr: weightStr,
                             refrigeratedStr: refrigeratedStr,
-                            transporterType: excelTransferType,
+                            transporterType: transporterType,
                             errors:errors,
                             includeTransfer,
                             separator: ";");
@@ -542,7 +540,7 @@ public class TransportCalculationHelper
                         transportType: transportType,
                         weightStr: weightStr,
                         refrigeratedStr: refrigeratedStr,
-                        transporterType: excelTransferType,
+                        transporterType: transporterType,
                         errors: errors,
                         includeTransfer,
                         separator: ";");
@@ -570,7 +568,7 @@ public class TransportCalculationHelper
                         transportType: transportType,
                         weightStr: weightStr,
                         refrigeratedStr: refrigeratedStr,
-                        transporterType: excelTransferType,
+                        transporterType: transporterType,
                         errors: errors,
                         includeTransfer,
                         separator: ";");
@@ -580,7 +578,7 @@ public class TransportCalculationHelper
                 // The input location was completed by CheckAndUpdateLocation, so a port code or
                 // default city may be looked up here instead of an empty name.
                 var origin = locationHelper.GetLocation(
-                    country: originCountry, city: locationIn, postalCode: postalCode, out string  status);
+                    country: originCountryCode, city: locationIn, postalCode: postalCode, out string  status);
                 if (origin == null)
                 {
                     errors = $"Found error in line {lineNumber}: Unable to find the origin {status}";
@@ -590,13 +588,13 @@ public class TransportCalculationHelper
                         transportType:transportType, 
                         weightStr: weightStr,
                         refrigeratedStr: refrigeratedStr,
-                        transporterType: excelTransferType,
+                        transporterType: transporterType,
                         errors: errors,
                         includeTransfer,
                         separator: ";");
                 }
                 var destination = locationHelper.GetLocation(
-                    country: destionationCountry, city: desLocation, postalCode: desPostalCode, out status);
+                    country: destinationCountryCode, city: desLocation, postalCode: desPostalCode, out status);
                 if (destination == null)
                 {
                     errors = $"Found error in line {lineNumber}: Unable to find the destination {status}";
@@ -606,7 +604,7 @@ public class TransportCalculationHelper
                         transportType:transportType, 
                         weightStr: weightStr,
                         refrigeratedStr: refrigeratedStr,
-                        transporterType: excelTransferType,
+                        transporterType: transporterType,
                         errors: errors,
                         includeTransfer,
                         separator: ";");
@@ -625,7 +623,7 @@ public class TransportCalculationHelper
                             transportType:transportType, 
                             weightStr: weightStr,
                             refrigeratedStr: refrigeratedStr,
-                            transporterType: excelTransferType,
+                            transporterType: transporterType,
                             errors: errors,
                             includeTransfer,
                             separator: ";");
@@ -636,16 +634,16 @@ public class TransportCalculationHelper
                 {
                     // For sea transport, the vehicle type column must name a SeashipTypeAndSize
                     // value.
-                    if (!Enum.TryParse<SeashipTypeAndSize>(excelTransferType, out var seaTransportTypeAndSize))
+                    if (!Enum.TryParse<SeashipTypeAndSize>(transporterType, out var seaTransportTypeAndSize))
                     {
-                       errors = $"Error line {lineNumber} Unknown SeashipTypeAndSize {excelTransferType}";
+                       errors = $"Error line {lineNumber} Unknown SeashipTypeAndSize {transporterType}";
                         return CalculationResultToCsv(id: id, label: label,
                             originCountry: country, originLocation: locationIn, originPostalCode: postalCode, originInfo: "", originCode: oriCode,
                             destinationCountry: desCountry, destinationLocation: desLocation, destinationPostalCode: desPostalCode, destinationInfo: "", destinationCode: desCode,
                             transportType:transportType, 
                             weightStr: weightStr,
                             refrigeratedStr: refrigeratedStr,
-                            transporterType: excelTransferType,
+                            transporterType: transporterType,
                             errors: errors,
                             includeTransfer,
                             separator: ";");
@@ -671,16 +669,16 @@ public class TransportCalculationHelper
                     // For street transport, the vehicle type column must name a
                     // FreightHGVTransportType value. Rail and flight ignore this column when
                     // calculating.
-                    if (!Enum.TryParse<FreightHGVTransportType>(excelTransferType, out var transportTypeAndSize))
+                    if (!Enum.TryParse<FreightHGVTransportType>(transporterType, out var transportTypeAndSize))
                     {
-                       errors = $"Error line {lineNumber} Unknown FreightHGVTransportType {excelTransferType}";
+                       errors = $"Error line {lineNumber} Unknown FreightHGVTransportType {transporterType}";
                         return CalculationResultToCsv(id: id, label: label,
                             originCountry: country, originLocation: locationIn, originPostalCode: postalCode, originInfo: "", originCode: oriCode,
                             destinationCountry: desCountry, destinationLocation: desLocation, destinationPostalCode: desPostalCode, destinationInfo: "", destinationCode: desCode,
                             transportType:transportType, 
                             weightStr: weightStr,
                             refrigeratedStr: refrigeratedStr,
-                            transporterType: excelTransferType,
+                            transporterType: transporterType,
                             errors: errors,
                             includeTransfer,
                             separator: ";");
@@ -698,7 +696,7 @@ public class TransportCalculationHelper
                         transportType:transportType, 
                         weightStr: weightStr,
                         refrigeratedStr: refrigeratedStr,
-                        transporterType: excelTransferType,
+                        transporterType: transporterType,
                         errors: errors,
                         includeTransfer,
                         separator: ";");
@@ -719,7 +717,7 @@ public class TransportCalculationHelper
                         transportType:transportType, 
                         weightStr: weightStr,
                         refrigeratedStr: refrigeratedStr,
-                        transporterType: excelTransferType,
+                        transporterType: transporterType,
                         errors: errors,
                         includeTransfer,
                         separator: ";");
@@ -735,7 +733,7 @@ public class TransportCalculationHelper
                             calculationResult: calculation, originLocation: locationIn, originPostalCode: postalCode, originCode: oriCode,
                             destinationLocation: desLocation, 
                             destinationPostalCode: desPostalCode, destinationCode: desCode,
-                            transportType:transportType, transporterType: excelTransferType,  
+                            transportType:transportType, transporterType: transporterType,  
                             weight: weight, refrigerated: refrigerated, originCountry: country,
                             destinationCountry: desCountry,
                             separator: ";");
@@ -877,18 +875,18 @@ public class TransportCalculationHelper
                 var originLocation = items[4];
                 var originPostalCode = items[5];
                 var originCode = items[6];
-                var destionationCountry = items[7];
+                var destinationCountry = items[7];
                 var destinationLocation = items[8];
                 var destinationPostalCode = items[9];
                 var destinationCode = items[10];
                 var errors = string.Empty;
-                if (!Enum.TryParse<TransportType>(value: transportType, out var parsedTransportationType))
+                if (!Enum.TryParse<TransportType>(value: transportType, out _))
                 {
                     errors = string.Join(separator: ";",
                         new List<string>
                         {
                             transportType, id, label, originCountry, originLocation, originPostalCode, originCode,
-                            destionationCountry, destinationLocation, destinationPostalCode, destinationCode,
+                            destinationCountry, destinationLocation, destinationPostalCode, destinationCode,
                             $"Found error in line {lineNumber}! Unknown transport type {transportType}"
                         });
                     return errors;
@@ -898,11 +896,11 @@ public class TransportCalculationHelper
                 // reported per line. The resolved names are not used here; the row echoes the
                 // input as it was given.
                 if (CheckAndUpdateLocation("Origin", originCountry, originLocation, originPostalCode, originCode,
-                        out var countryCodeFrom, out var newLocation, out errors))
+                        out _, out _, out errors))
                 {
-                    CheckAndUpdateLocation("Destination", destionationCountry, destinationLocation,
+                    CheckAndUpdateLocation("Destination", destinationCountry, destinationLocation,
                         destinationPostalCode, destinationCode,
-                        out var country, out var newLocationTwo, out errors);
+                        out _, out _, out errors);
                 }
 
                 // An empty last cell marks a line that passed. The output keeps the 12 columns of
@@ -913,7 +911,7 @@ public class TransportCalculationHelper
                         new List<string>
                         {
                             transportType, id, label, originCountry, originLocation, originPostalCode, originCode,
-                            destionationCountry, destinationLocation, destinationPostalCode, destinationCode, ""
+                            destinationCountry, destinationLocation, destinationPostalCode, destinationCode, ""
                         });    
                 }
 
@@ -921,7 +919,7 @@ public class TransportCalculationHelper
                     new List<string>
                     {
                         transportType, id, label, originCountry, originLocation, originPostalCode, originCode,
-                        destionationCountry, destinationLocation, destinationPostalCode, destinationCode, errors
+                        destinationCountry, destinationLocation, destinationPostalCode, destinationCode, errors
                     });
             }
             return $"Found error in line {lineNumber}! Wrong number of items!";
