@@ -114,8 +114,7 @@ public partial class MainWindow : Window
         }
         if (!string.IsNullOrEmpty(tbDataFolder.Text))
         {
-            var quotedArg = QuotePath(tbDataFolder.Text);
-            arguments += $" -f:{quotedArg} ";
+            arguments += $" -f:{QuotePath(tbDataFolder.Text)} ";
         }
 
         string input = QuotePath(tbInput.Text);
